@@ -1,0 +1,32 @@
+using System.Net.Http;
+using System.Net.NetworkInformation;
+using System.Security.Cryptography;
+using Microsoft.Graph;
+using System.Resources;
+using System.Web;
+using System.Drawing.Imaging;
+using System.Drawing.Printing;
+using System.Drawing.Design;
+using Telerik.Windows.Documents.Flow.Model.Tables;
+using Telerik.Windows.Documents.Flow.Model;
+using Telerik.Windows.Documents.Flow.Model.Styles;
+using System.Net.Mail;
+using Microsoft.Owin;
+using System.Net.Http.Headers;
+
+namespace ae
+{
+    static partial class wv
+    {
+        /// <summary>
+        /// Every call returns a new, separate ayx object from its parameterless constructor, so
+        /// callers never share state through this method.
+        /// </summary>
+        static ayx CreateInstance()
+        {
+            // Nothing is configured after construction.
+            ayx instance = new ayx();
+            return instance;
+        }
+    }
+}
