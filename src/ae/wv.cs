@@ -1,17 +1,13 @@
 using System.Net.Http;
 using System.Net.NetworkInformation;
 using System.Security.Cryptography;
-using Microsoft.Graph;
 using System.Resources;
 using System.Web;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.Drawing.Design;
-using Telerik.Windows.Documents.Flow.Model.Tables;
 using Telerik.Windows.Documents.Flow.Model;
-using Telerik.Windows.Documents.Flow.Model.Styles;
 using System.Net.Mail;
-using Microsoft.Owin;
 using System.Net.Http.Headers;
 
 namespace ae

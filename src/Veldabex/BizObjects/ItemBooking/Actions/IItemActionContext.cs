@@ -1,4 +1,3 @@
-using BOTopics;
 using System;
 using Veldabex.BizObjects.ItemBooking.Context;
 using Veldabex.Core;

@@ -3,7 +3,6 @@ using BOUserItemBookings;
 using Veldabex.BizObjects.ItemBooking.Actions;
 using Veldabex.BizObjects.Mail;
 using Veldabex.Core.Enums;
-using Veldabex.Extensions;
 
 namespace Veldabex.BizObjects.ItemBooking.Context
 {

@@ -1,5 +1,6 @@
 namespace Veldabex.Ims.Metadata.Welrodor {
     using System.Xml.Serialization;
+    using Veldabex.Ims.Metadata.V1P1;
 
     /// <summary>
     /// Maps the technical section for this variant. Fields are written in declaration order, so

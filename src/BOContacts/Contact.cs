@@ -1,0 +1,9 @@
+namespace BOContacts
+{
+    /// <summary>
+    /// A contact person.
+    /// </summary>
+    public class Contact
+    {
+    }
+}

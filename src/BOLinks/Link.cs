@@ -1,0 +1,9 @@
+namespace BOLinks
+{
+    /// <summary>
+    /// A link.
+    /// </summary>
+    public class Link
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Veldabex.BizObjects.Mail
+{
+    /// <summary>
+    /// The recipient of a mail.
+    /// </summary>
+    public class MailRecipient
+    {
+    }
+}

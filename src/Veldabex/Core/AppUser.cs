@@ -1,0 +1,11 @@
+using Veldabex.Core.Interfaces;
+
+namespace Veldabex.Core
+{
+    /// <summary>
+    /// A user of the application.
+    /// </summary>
+    public class AppUser : IAppUser
+    {
+    }
+}

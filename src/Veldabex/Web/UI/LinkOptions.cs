@@ -1,0 +1,9 @@
+namespace Veldabex.Web.UI
+{
+    /// <summary>
+    /// How a generated link is opened.
+    /// </summary>
+    public class LinkOptions
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ae
+{
+    /// <summary>
+    /// Created by wv.CreateInstance; it holds no state.
+    /// </summary>
+    internal class ayx
+    {
+    }
+}
