@@ -33,9 +33,9 @@ namespace FlexCel.AddinFunctions
 			top = Math.Truncate(top);
 
 			if (top < bottom) return TFlxFormulaErrorValue.ErrNum;
-			// Returns a value in the range [bottom, top), not a whole number. Equal bounds always
-			// return bottom.
-			return bottom + random.NextDouble()*(top - bottom);
+			// Returns a whole number from bottom to top, both included. Equal bounds always return
+			// bottom.
+			return bottom + Math.Floor(random.NextDouble()*(top - bottom + 1));
 		}
 
 		#endregion
