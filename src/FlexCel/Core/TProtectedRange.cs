@@ -73,13 +73,15 @@ namespace FlexCel.Core
                 // A null array throws. Every element is cloned, so later changes to the caller's
                 // array or ranges do not reach this object.
                 if (value == null) FlxMessages.ThrowException(FlxErr.ErrInvalidParameter, "aRanges");
-                _ranges = new TXlsCellRange[value.Length];
-                for (int i = 0; i < _ranges.Length; i++)
+                // Filled aside, so a refused array leaves the ranges as they were.
+                TXlsCellRange[] ranges = new TXlsCellRange[value.Length];
+                for (int i = 0; i < ranges.Length; i++)
                 {
                     // The message names the failing slot, for example "aRanges[2]".
                     if (value[i] == (TXlsCellRange)null) FlxMessages.ThrowException(FlxErr.ErrInvalidParameter, "aRanges[" + i.ToString() + ']');
-                    _ranges[i] = (TXlsCellRange)value[i].Clone();
+                    ranges[i] = (TXlsCellRange)value[i].Clone();
                 }
+                _ranges = ranges;
             }
         }
 
