@@ -8,8 +8,7 @@ namespace Veldabex.Ims.Import
 	public class ImsImport_v1p0_Welrodor : ImsImport
 	{
 		/// <summary>
-		/// Manifest that WriteManifestToFile saves; the Import methods return their result and do
-		/// not store it here.
+		/// Manifest that the last Import read and WriteManifestToFile saves.
 		/// </summary>
 		protected manifestType m_rManifest;
 		public ImsImport_v1p0_Welrodor()
@@ -46,7 +45,8 @@ namespace Veldabex.Ims.Import
 				IMSXMLSerializer mySerializer = new IMSXMLSerializer( typeof( Veldabex.Ims.ContentPackaging.Welrodor.manifestType ) );
 				
 				// as yields null rather than throwing if the result is not a manifestType.
-				return mySerializer.Deserialize( oReader ) as manifestType;
+				m_rManifest = mySerializer.Deserialize( oReader ) as manifestType;
+				return m_rManifest;
 			}
 			finally
 			{
