@@ -369,6 +369,12 @@ namespace WELRODOR.Utils
 
                                     firstitemdone = false;
                                 }
+                                else
+                                {
+                                    // Outside a list the marker stays as it is, and the search
+                                    // goes on after it.
+                                    p += snippets[firstsnippet].Length;
+                                }
                                 break;
                             default:
                                 break;
