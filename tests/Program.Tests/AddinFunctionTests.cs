@@ -33,7 +33,9 @@ namespace Program.Tests
         {
             Assert.Equal(45351.0, Eval(new EOMonthImpl(), new DateTime(2024, 1, 31), 1.0));
             Assert.Equal(45291.0, Eval(new EOMonthImpl(), 45292.0, -1.0));
+            Assert.Equal(45351.0, Eval(new EOMonthImpl(), "2024-01-31", 1.0));
             Assert.Equal(43889.0, Eval1904(new EOMonthImpl(), 43830.0, 1.0));
+            Assert.Equal(TFlxFormulaErrorValue.ErrNum, Eval1904(new EOMonthImpl(), new DateTime(1903, 12, 1), 0.0));
             // Serial 60 is 29 February 1900, a day that never was.
             Assert.Equal(TFlxFormulaErrorValue.ErrNum, Eval(new EOMonthImpl(), 60.0, 0.0));
             Assert.Equal(31.0, Eval(new EOMonthImpl(), 1.0, 0.0));
