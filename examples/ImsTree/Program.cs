@@ -4,12 +4,12 @@ using Veldabex.Ims.Import;
 using WELRODOR.Utils;
 
 // Prints the tree of a content-package manifest:
-//   dotnet run --project examples/ImsTree -- --manifest examples/ImsTree/imsmanifest.xml --resources
+//   dotnet run --project examples/ImsTree -- --manifest=examples/ImsTree/imsmanifest.xml --resources
 Arguments arguments = new Arguments(args);
 string manifestPath = arguments["manifest", true];
 if (manifestPath == null)
 {
-    Console.Error.WriteLine("Usage: ImsTree --manifest <imsmanifest.xml> [--resources]");
+    Console.Error.WriteLine("Usage: ImsTree --manifest=<path> [--resources]");
     return 1;
 }
 
