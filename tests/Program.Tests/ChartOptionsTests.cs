@@ -51,7 +51,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void LegendKeepsItsPartsAndItsCloneCopiesOnlyTheFrame()
+        public void LegendKeepsItsPartsAndItsCloneCopiesTheFrameAndTextOptions()
         {
             TChartFrameOptions frame = Frame();
             TChartTextOptions text = new TChartTextOptions();
@@ -60,7 +60,8 @@ namespace Program.Tests
 
             TChartLegend copy = (TChartLegend)legend.Clone();
             Assert.NotSame(frame, copy.Frame);
-            Assert.Same(text, copy.TextOptions);
+            copy.TextOptions.Rotation = 90;
+            Assert.Equal(0, legend.TextOptions.Rotation);
             Assert.Equal(72, copy.Width);
 
             TLegendEntryOptions entry = new TLegendEntryOptions(true, text);
@@ -155,8 +156,8 @@ namespace Program.Tests
             Assert.True(low < high);
             Assert.False(low == none);
             Assert.True(none == null);
-            Assert.True(none < low);
-            Assert.True(low > none);
+            Assert.True(low < none);
+            Assert.True(none > low);
             Assert.False(none > none);
 
             List<TChartOptions> charts = new List<TChartOptions> { high, low };

@@ -32,8 +32,8 @@ namespace FlexCel.Core
 		/// <param name="aTextOptions">Text options of the legend.</param>
 		public TChartLegend(long aX, long aY, long aWidth, long aHeight, TChartLegendPos aPlacement, TChartFrameOptions aFrame, TChartTextOptions aTextOptions)
 		{
-			// The frame and text options are kept by reference; Clone is the way to get a separate
-			// copy of the frame.
+			// The frame and text options are kept by reference; Clone is the way to get separate
+			// copies of them.
 			fX = aX;
 			fY = aY;
 			fWidth = aWidth;
@@ -109,14 +109,15 @@ namespace FlexCel.Core
 		///</summary>
 		public object Clone()
 		{
-			// The shallow copy brings over the coordinates and placement. After that only Frame is
-			// replaced with a clone, so TextOptions is the same object in both the source and the
-			// copy.
+			// The shallow copy brings over the coordinates and placement. After that Frame and
+			// TextOptions are replaced with clones, so the copy shares neither with the source.
 			TChartLegend result = (TChartLegend)MemberwiseClone();
 			// The check uses the property, but the clone comes from the field; both refer to the
 			// same value.
 			if (Frame != null)
 				result.Frame = (TChartFrameOptions)fFrame.Clone();
+			if (TextOptions != null)
+				result.TextOptions = (TChartTextOptions)fTextOptions.Clone();
 		
 			return result;
 		}

@@ -189,14 +189,14 @@ namespace FlexCel.Core
 		public static bool operator > (TChartOptions o1, TChartOptions o2)
 		{
 			// Null operands are handled before CompareTo so it is never called on a null
-			// reference.
+			// reference. As in CompareTo, every instance orders before null.
 			if ((object)o1 == null)
 			{
 				if ((object)o2 == null) return false;
 				return true;
 			}
 			else
-				if ((object)o2 == null) return true;
+				if ((object)o2 == null) return false;
 			// Both operands are non-null here; the result follows the ZOrder order.
 			return o1.CompareTo(o2) > 0;
 		}
@@ -206,10 +206,10 @@ namespace FlexCel.Core
 		///</summary>
 		public static bool operator < (TChartOptions o1, TChartOptions o2)
 		{
-			// A null left operand returns true without comparing, and a null right operand returns
-			// false.
-			if ((object)o1 == null) return true;
-			if ((object)o2 == null) return false;
+			// A null left operand returns false without comparing, and a null right operand returns
+			// true, as every instance orders before null.
+			if ((object)o1 == null) return false;
+			if ((object)o2 == null) return true;
 			return o1.CompareTo(o2) < 0; 
 		}	
 	
