@@ -192,6 +192,7 @@ namespace Program.Tests
         {
             Assert.Equal(34.0, Eval(new SeriesSumImpl(), 2.0, 1.0, 1.0, new object[,] { { 1.0, 2.0, 3.0 } }));
             Assert.Equal(TFlxFormulaErrorValue.ErrNA, Eval(new SeriesSumImpl(), 2.0, 1.0, 1.0, null));
+            Assert.Equal(TFlxFormulaErrorValue.ErrNum, Eval(new SeriesSumImpl(), -2.0, 0.5, 1.0, new object[,] { { 1.0, 2.0 } }));
         }
 
         [Fact]
@@ -203,6 +204,7 @@ namespace Program.Tests
             // Type 21: weeks start on Monday, and week 1 is the first with four days in the year.
             Assert.Equal(1, Eval(new WeekNumImpl(), new DateTime(2021, 1, 3), 2.0));
             Assert.Equal(53, Eval(new WeekNumImpl(), new DateTime(2021, 1, 3), 21.0));
+            Assert.Equal(1, Eval(new WeekNumImpl(), new DateTime(2024, 12, 30), 21.0));
             Assert.Equal(TFlxFormulaErrorValue.ErrNum, Eval(new WeekNumImpl(), sunday, 3.0));
             Assert.Equal(TFlxFormulaErrorValue.ErrNum, Eval(new WeekNumImpl(), sunday, 0.0));
         }

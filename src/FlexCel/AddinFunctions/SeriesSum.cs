@@ -31,9 +31,13 @@ namespace FlexCel.AddinFunctions
 			error = TFlxFormulaErrorValue.ErrNA;
 
 			double result = a*Math.Pow(x, n + valueCount*m);
-			// A NaN term, for example from a negative x raised to a fractional power, contributes
-			// 0 instead of spoiling the sum.
-			if (double.IsNaN(result)) result = 0;
+			// A NaN term, for example from a negative x raised to a fractional power, is a number
+			// error.
+			if (double.IsNaN(result))
+			{
+				error = TFlxFormulaErrorValue.ErrNum;
+				return false;
+			}
 			valueSum += result;
 			valueCount++;
 			return true;

@@ -66,15 +66,12 @@ namespace FlexCel.AddinFunctions
 					firstDay = DayOfWeek.Sunday;
 					goto case 1;
 				case 21:
-					firstDay = DayOfWeek.Monday;
-					// Code 21 uses weeks starting on Monday, where week 1 is the first week with
-					// four days in the new year.
-					weekRule = CalendarWeekRule.FirstFourDayWeek;
-					goto case 1;
+					// Code 21 is the ISO week: weeks start on Monday, and week 1 is the first week
+					// with four days in the new year, so late December can be week 1 of the next year.
+					return ISOWeek.GetWeekOfYear(dt);
 				case 1:
-					// The calendar of the current culture is used, so the result depends on the
-					// thread's culture.
-					Calendar cal = CultureInfo.CurrentCulture.Calendar;
+					// Weeks are counted in the Gregorian year, whatever the thread's culture.
+					Calendar cal = new GregorianCalendar();
 					return cal.GetWeekOfYear(dt, weekRule, firstDay);
 				default:
 					return TFlxFormulaErrorValue.ErrNum;
