@@ -14,7 +14,7 @@ namespace Program.Tests
             Arguments arguments = new Arguments(new[]
             {
                 "-name", "value", "--debug", "/out:file.txt", "-level=3", "--title=\"Hello World\"", "/quote", "'single'",
-                "-name", "other", "--url=http://host/a", "stray", "/trailing"
+                "-name", "other", "--url=http://host/a", "stray", "-path", "C:\\data", "-pair", "a=b", "/trailing"
             });
 
             Assert.Equal("value", arguments["name"]);
@@ -26,6 +26,8 @@ namespace Program.Tests
             Assert.Equal("Hello World", arguments["title"]);
             Assert.Equal("single", arguments["quote"]);
             Assert.Equal("http://host/a", arguments["url"]);
+            Assert.Equal("C:\\data", arguments["path"]);
+            Assert.Equal("a=b", arguments["pair"]);
             Assert.Equal("true", arguments["trailing"]);
             Assert.Null(arguments["stray"]);
             Assert.Null(arguments["missing", true]);

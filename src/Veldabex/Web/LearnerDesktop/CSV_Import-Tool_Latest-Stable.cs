@@ -88,8 +88,10 @@ namespace WELRODOR.Utils
             foreach(string Txt in Args) 
             {
                 // Look for new parameters (-,/ or --) and a
-                // possible enclosed value (=,:)
-                string[] Parts = Spliter.Split(Txt,3);
+                // possible enclosed value (=,:); an argument with no prefix after a waiting
+                // parameter is its whole value, even if it holds = or :
+                string[] Parts = Parameter != null && !Txt.StartsWith("-") && !Txt.StartsWith("/")
+                    ? new string[] { Txt } : Spliter.Split(Txt,3);
  
                 // 1 part: bare value. 2: prefix and name. 3: prefix, name and value.
                 switch(Parts.Length)
