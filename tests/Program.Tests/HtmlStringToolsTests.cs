@@ -16,8 +16,10 @@ namespace Program.Tests
         {
             Assert.Same(Page, HtmlStringTools.StripHTML(Page, Strip.None));
 
-            Assert.Equal("Title\r\rOne & two\u00A0<b>Line1\rLine2\rEnd\r\r\tA\tB\r\t \t\t\r\r\t(#)\tFirst\r\t \t\r\r\t(o)\tSub\r\r\t(o)Second\r\t \t\r",
+            Assert.Equal("Title\r\rOne & two\u00A0<b>Line1\rLine2\rEnd\r\r\tA\tB" + HtmlStringTools.STR_NUMBERLIST_BEGIN + HtmlStringTools.STR_NUMBERLIST_ITEM + "First"
+                + HtmlStringTools.STR_BULLETLIST_BEGIN + HtmlStringTools.STR_BULLETLIST_ITEM + "Sub" + HtmlStringTools.STR_BULLETLIST_END + "\r\t(o)Second" + HtmlStringTools.STR_NUMBERLIST_END,
                 HtmlStringTools.StripHTML(Page, Strip.TagsAndText));
+            Assert.Equal("keepthisend", HtmlStringTools.StripHTML("<script>x()</script>keep<style>a{}</style>this<script>y()</script><style>b{}</style>end", Strip.TagsAndText));
 
             string tags = HtmlStringTools.StripHTML(Page, Strip.Tags);
             Assert.StartsWith("Title<br /><br />One &amp; two&nbsp;&lt;b&gt;Line1<br />Line2<br />End<br /><br />&nbsp;&nbsp;&nbsp;A&nbsp;&nbsp;&nbsp;B<ol><li>First<ul><li>Sub</li></ul>", tags);
@@ -40,10 +42,10 @@ namespace Program.Tests
                 + HtmlStringTools.STR_BULLETLIST_END + "end\r\nx\ty";
             Assert.Equal("Intro<ol><li>one</li><li>two</li></ol><ul><li>dot</li></ul>end<br />x&nbsp;&nbsp;&nbsp;y", HtmlStringTools.TextToHtml(text));
 
-            // Plain text keeps the item markers but loses the list markers around them.
-            string plain = HtmlStringTools.StripHTML("<ol><li>a</li></ol>", Strip.TagsAndText);
-            Assert.Equal("<br />&nbsp;&nbsp;&nbsp; &nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<br /><br />&nbsp;&nbsp;&nbsp;(#)&nbsp;&nbsp;&nbsp;a<br />&nbsp;&nbsp;&nbsp; &nbsp;&nbsp;&nbsp;<br />",
-                HtmlStringTools.TextToHtml(plain));
+            // Plain text keeps the list markers, so the lists are rebuilt from it.
+            Assert.Equal("<ol><li>a</li></ol>", HtmlStringTools.TextToHtml(HtmlStringTools.StripHTML("<ol><li>a</li></ol>", Strip.TagsAndText)));
+            // An item marker outside a list stays as text.
+            Assert.Equal("a<br />&nbsp;&nbsp;&nbsp;(o)&nbsp;&nbsp;&nbsp;b", HtmlStringTools.TextToHtml("a" + HtmlStringTools.STR_BULLETLIST_ITEM + "b"));
         }
 
         [Fact]
@@ -106,7 +108,7 @@ namespace Program.Tests
             Assert.Equal("", HtmlStringTools.HtmlEncode(null));
             Assert.Equal("<é>", HtmlStringTools.HtmlDecode("&lt;&eacute;&gt;"));
             Assert.Equal("", HtmlStringTools.HtmlDecode(""));
-            Assert.Equal("&eacute; & &copy;<", HtmlStringTools.HtmlEncodeNamed("é & ©<"));
+            Assert.Equal("&eacute; &amp; &copy;&lt;&quot;", HtmlStringTools.HtmlEncodeNamed("é & ©<\""));
         }
 
         [Fact]

@@ -562,6 +562,14 @@ namespace WELRODOR.Utils
                     result = HtmlDecode(result);
                     // From here on, CR is the only line-break character.
                     result = result.Replace("\n", "\r");
+                    // The list markers are made of CR, tab and space, so they are swapped for
+                    // placeholders during the cleanup below and put back after it; TextToHtml can
+                    // then rebuild the lists.
+                    string[] markers = new string[] { STR_NUMBERLIST_BEGIN, STR_BULLETLIST_BEGIN, STR_NUMBERLIST_ITEM, STR_BULLETLIST_ITEM, STR_NUMBERLIST_END, STR_BULLETLIST_END };
+                    for (int m = 0; m < markers.Length; m++)
+                    {
+                        result = result.Replace(markers[m], "\u0001" + m + "\u0001");
+                    }
                     // The following patterns remove spaces and surplus tabs that sit between line
                     // breaks and tabs. These are left over from tags that were removed between
                     // them.
@@ -572,20 +580,13 @@ namespace WELRODOR.Utils
                     result = Regex.Replace(result, "(\r)(\t)+(\r)", "\r\r", RegexOptions.IgnoreCase);
                     result = Regex.Replace(result, "(\r)(\t)+", "\r\t", RegexOptions.IgnoreCase);
 
-                    // Reduce repeated CRs and tabs
-                    String singlestring = "\r\r\r";
-                    String multistring = "\t\t\t\t\t";
-                    // Each pass collapses runs of the current length to the target and then grows
-                    // the pattern by one character. For example, six CRs: "\r\r\r" is replaced
-                    // twice, giving four CRs, and the next pass with "\r\r\r\r" gives two. CR runs
-                    // end at 2 and tab runs at 4. result.Length is re-read on every pass while the
-                    // text shrinks.
-                    for (int i = 0; i < result.Length; i++)
+                    // Reduce repeated CRs and tabs: CR runs end at 2 and tab runs at 4.
+                    result = Regex.Replace(result, "\r{3,}", "\r\r");
+                    result = Regex.Replace(result, "\t{5,}", "\t\t\t\t");
+
+                    for (int m = 0; m < markers.Length; m++)
                     {
-                        result = result.Replace(singlestring, "\r\r");
-                        result = result.Replace(multistring, "\t\t\t\t");
-                        singlestring = singlestring + "\r";
-                        multistring = multistring + "\t";
+                        result = result.Replace("\u0001" + m + "\u0001", markers[m]);
                     }
 
                 }
@@ -639,10 +640,9 @@ namespace WELRODOR.Utils
 
             string result = Regex.Replace(input, "<( )*head([^>])*>", "<head>", RegexOptions.IgnoreCase); // Normalize <head ...>
             result = Regex.Replace(result, "(<( )*(/)( )*head( )*>)", "</head>", RegexOptions.IgnoreCase); // Normalize </head ...>
-            // The pattern is greedy. With several head, script or style blocks, it removes
-            // everything from the first opening tag to the last closing tag, including the text
-            // between the blocks.
-            result = Regex.Replace(result, "(<head>).*(</head>)", string.Empty, RegexOptions.IgnoreCase);
+            // The pattern is lazy, so with several head, script or style blocks each one is
+            // removed on its own and the text between the blocks stays.
+            result = Regex.Replace(result, "(<head>).*?(</head>)", string.Empty, RegexOptions.IgnoreCase);
 
             return result;
         }
@@ -661,7 +661,7 @@ namespace WELRODOR.Utils
 
             string result = Regex.Replace(input, "<( )*script([^>])*>", "<script>", RegexOptions.IgnoreCase); // Normalize <script ...>
             result = Regex.Replace(result, "(<( )*(/)( )*script( )*>)", "</script>", RegexOptions.IgnoreCase); // Normalize </script ...>
-            result = Regex.Replace(result, "(<script>).*(</script>)", string.Empty, RegexOptions.IgnoreCase);
+            result = Regex.Replace(result, "(<script>).*?(</script>)", string.Empty, RegexOptions.IgnoreCase);
 
             return result;
         }
@@ -680,7 +680,7 @@ namespace WELRODOR.Utils
 
             string result = Regex.Replace(input, "<( )*style([^>])*>", "<style>", RegexOptions.IgnoreCase); // Normalize <style ...>
             result = Regex.Replace(result, "(<( )*(/)( )*style( )*>)", "</style>", RegexOptions.IgnoreCase); // Normalize </style ...>
-            result = Regex.Replace(result, "(<style>).*(</style>)", string.Empty, RegexOptions.IgnoreCase);
+            result = Regex.Replace(result, "(<style>).*?(</style>)", string.Empty, RegexOptions.IgnoreCase);
 
             return result;
 
@@ -815,14 +815,19 @@ namespace WELRODOR.Utils
             string result = string.Empty;
             foreach (char ch in input.ToCharArray())
             {
-                // Each character is encoded on its own. Only when that encoding equals a key in
-                // DefinedEntities is the named form emitted, e.g. 'é' gives "&#233;", which is
-                // found, and "&eacute;" is emitted. Every other character is copied unchanged. A
-                // null input throws.
+                // Each character is encoded on its own. When that encoding equals a key in
+                // DefinedEntities the named form is emitted, e.g. 'é' gives "&#233;", which is
+                // found, and "&eacute;" is emitted. When the encoding is already one of its named
+                // forms, e.g. "&lt;" for '<', that form is emitted. Every other character is
+                // copied unchanged. A null input throws.
                 string encoded = HtmlEncode(ch.ToString());
                 if (DefinedEntities.ContainsKey(encoded))
                 {
                     result += DefinedEntities[encoded].ToString();
+                }
+                else if (DefinedEntities.ContainsValue(encoded))
+                {
+                    result += encoded;
                 }
                 else
                 {
