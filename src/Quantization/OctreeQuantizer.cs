@@ -171,7 +171,7 @@ namespace Quantization
                     int bitPos = 7 - compareLevel;
                     // Child slot from one bit of each channel. At level 0, 0xFF0000 gives 4,
                     // 0x00FF00 gives 2 and 0x0000FF gives 1.
-                    int i = ((aColor >> 16 & 0xff & bitCheck[compareLevel]) >> bitPos - 2 | (aColor >> 8 & 0xff & bitCheck[compareLevel]) >> bitPos - 1 | (aColor & 0xff & bitCheck[compareLevel]) >> bitPos);
+                    int i = ((aColor >> 16 & 0xff & bitCheck[compareLevel]) >> bitPos << 2 | (aColor >> 8 & 0xff & bitCheck[compareLevel]) >> bitPos << 1 | (aColor & 0xff & bitCheck[compareLevel]) >> bitPos);
                     OctreeNode node = childbmgs[i];
                     if (node == null)
                     {
@@ -239,7 +239,7 @@ namespace Quantization
                 if (!isLeaf)
                 {
                     int bitPos = 7 - compareLevel;
-                    int i = ((aColor >> 16 & 0xff & bitCheck[compareLevel]) >> bitPos - 2 | (aColor >> 8 & 0xff & bitCheck[compareLevel]) >> bitPos - 1 | (aColor & 0xff & bitCheck[compareLevel]) >> bitPos);
+                    int i = ((aColor >> 16 & 0xff & bitCheck[compareLevel]) >> bitPos << 2 | (aColor >> 8 & 0xff & bitCheck[compareLevel]) >> bitPos << 1 | (aColor & 0xff & bitCheck[compareLevel]) >> bitPos);
                     OctreeNode node = childbmgs[i];
                     if (node != null)
                     {

@@ -204,9 +204,10 @@ namespace Veldabex.Ims.Import
             if (m_rManifest != null)
             {
                 IMSXMLSerializer mySerializer = new IMSXMLSerializer(typeof(Veldabex.Ims.ContentPackaging.Welrodor.manifestType));
-                System.IO.StreamWriter writer = System.IO.File.CreateText(sPathFullDestination);
+                using System.IO.StreamWriter writer = System.IO.File.CreateText(sPathFullDestination);
                 // The manifest is serialized fully into memory first, so a serialization error
-                // throws after CreateText has already truncated the destination file.
+                // throws after CreateText has already truncated the destination file; the writer
+                // is closed all the same.
                 System.IO.StringWriter sw = new System.IO.StringWriter();
 
                 mySerializer.Serialize(sw, m_rManifest);
