@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
 using FlexCel.Core;
-using Internal;
 
 
 namespace Quantization
@@ -220,7 +219,7 @@ namespace Quantization
                     index = i++;
                     // pixelCount is above zero here. Leaves are created only on the way to adding
                     // a pixel, or by merging such leaves.
-                    pal.Add(aas.FromArgb((int)(redSum / pixelCount), (int)(greenSum / pixelCount), (int)(blueSum / pixelCount)));
+                    pal.Add(Color.FromArgb((int)(redSum / pixelCount), (int)(greenSum / pixelCount), (int)(blueSum / pixelCount)));
                 }
                 else
                 {
