@@ -134,10 +134,10 @@ namespace FlexCel.Core
             get { return functionName; }
             set
             {
-                // The null check runs first, so aby.GetData never receives null.
+                // The null check runs first, so FunctionTable.GetData never receives null.
                 if (value == null) FlxMessages.ThrowException(FlxErr.ErrInvalidParameter, "FunctionName");
-                // Names for which aby.GetData returns null throw ErrUnknownFunction.
-                if (aby.GetData(value) == null)
+                // Names for which FunctionTable.GetData returns null throw ErrUnknownFunction.
+                if (FunctionTable.GetData(value) == null)
                     FlxMessages.ThrowException(FlxErr.ErrUnknownFunction, value, string.Empty);
                 functionName = value;
             }

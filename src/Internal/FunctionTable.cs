@@ -8,7 +8,7 @@ namespace Internal
     /// <summary>
     /// The functions this library can evaluate, by name.
     /// </summary>
-    internal static class aby
+    internal static class FunctionTable
     {
         private static readonly Dictionary<string, TUserDefinedFunction> functions = CreateFunctions();
 
