@@ -2,6 +2,7 @@ using System;
 using FlexCel.Core;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
+using Internal;
 
 namespace FlexCel.AddinFunctions
 {
@@ -21,12 +22,12 @@ namespace FlexCel.AddinFunctions
 		public bool Process(double v, out TFlxFormulaErrorValue error)
 		{
 			error = TFlxFormulaErrorValue.ErrNA;
-            // 170 is the largest n whose factorial fits in a double, for each argument and, below,
+            // MaxN is the largest n whose factorial fits in a double, for each argument and, below,
             // for the sum.
-            if (v < 0 || v > 170) this.error = true;
+            if (v < 0 || v > Factorials.MaxN) this.error = true;
 			if (this.error) return true;
 
-			double f = q.lr.fji((int)v); //fast internal factorial.
+			double f = Factorials.Factorial((int)v); //fast internal factorial.
 
 			// The factorial uses the truncated value, and the sum uses the floored value; these
 			// agree for the non-negative arguments accepted here.
@@ -43,9 +44,9 @@ namespace FlexCel.AddinFunctions
                 if (error) return TFlxFormulaErrorValue.ErrNum;
                 if (d2 == 0) return TFlxFormulaErrorValue.ErrDiv0;
                 // Example: arguments 2 and 3 give 5!/(2!*3!) = 120/12 = 10.
-                if (d1 > 170) return TFlxFormulaErrorValue.ErrNum;
+                if (d1 > Factorials.MaxN) return TFlxFormulaErrorValue.ErrNum;
 
-				return q.lr.fji((int)d1)/d2; //fast internal factorial.
+				return Factorials.Factorial((int)d1)/d2; //fast internal factorial.
 			}
 		}
 

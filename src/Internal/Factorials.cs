@@ -1,14 +1,14 @@
-namespace q
+namespace Internal
 {
     /// <summary>
     /// Factorials from a table that is filled once.
     /// </summary>
-    internal static class lr
+    internal static class Factorials
     {
         /// <summary>
         /// 170 is the largest n whose factorial fits in a double.
         /// </summary>
-        private const int MaxN = 170;
+        internal const int MaxN = 170;
         private static readonly double[] factorials = CreateFactorials();
 
         private static double[] CreateFactorials()
@@ -22,7 +22,7 @@ namespace q
         /// <summary>
         /// Returns n! for n from 0 to 170.
         /// </summary>
-        internal static double fji(int n)
+        internal static double Factorial(int n)
         {
             return factorials[n];
         }
