@@ -20,9 +20,7 @@ namespace ae
         /// </summary>
         static ayx CreateInstance()
         {
-            // Nothing is configured after construction.
-            ayx instance = new ayx();
-            return instance;
+            return new ayx();
         }
     }
 }

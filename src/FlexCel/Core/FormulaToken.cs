@@ -98,7 +98,7 @@ namespace FlexCel.Core
             set
             {
                 // A null range throws ErrInvalidParameter naming "Range".
-                if (value == (TXlsCellRange)null) FlxMessages.ThrowException(FlxErr.ErrInvalidParameter, "Range");
+                if (value == null) FlxMessages.ThrowException(FlxErr.ErrInvalidParameter, "Range");
                 range = value;
             }
         }

@@ -78,7 +78,7 @@ namespace FlexCel.Core
                 for (int i = 0; i < ranges.Length; i++)
                 {
                     // The message names the failing slot, for example "aRanges[2]".
-                    if (value[i] == (TXlsCellRange)null) FlxMessages.ThrowException(FlxErr.ErrInvalidParameter, "aRanges[" + i.ToString() + ']');
+                    if (value[i] == null) FlxMessages.ThrowException(FlxErr.ErrInvalidParameter, "aRanges[" + i.ToString() + ']');
                     ranges[i] = (TXlsCellRange)value[i].Clone();
                 }
                 _ranges = ranges;

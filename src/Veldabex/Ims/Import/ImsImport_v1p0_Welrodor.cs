@@ -21,12 +21,11 @@ namespace Veldabex.Ims.Import
 		/// <param name="sPath">Path to source manifest</param>
 		public manifestType Import( string sPath )
 		{
-			String sFullManifest = sPath;
 			// Strips a backslash followed by the manifest file name to get the package folder,
 			// e.g. C:\pkg\imsmanifest.xml gives C:\pkg; a path using forward slashes or a
 			// different file name is left unchanged.
 			String sRootPath = sPath.Replace( "\\" + m_csManifestFileName, "" );
-			return Import( sFullManifest, sRootPath );
+			return Import( sPath, sRootPath );
 		}
 
 		/// <summary>Given a path, will read the manifest found there</summary>
