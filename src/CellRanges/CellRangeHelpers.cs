@@ -42,20 +42,20 @@ namespace CellRanges
     /// </summary>
     internal int RowCount(int limit)
     {
-      int num = this.ClampedLastRow(limit);
-      if (num >= this.firstRow)
+      int clampedLastRow = this.ClampedLastRow(limit);
+      if (clampedLastRow >= this.firstRow)
       {
-        return num - this.firstRow + 1;
+        return clampedLastRow - this.firstRow + 1;
       }
       return 0;
     }
 
     internal int ColCount(int limit)
     {
-      int num = this.ClampedLastCol(limit);
-      if (num >= this.firstCol)
+      int clampedLastCol = this.ClampedLastCol(limit);
+      if (clampedLastCol >= this.firstCol)
       {
-        return num - this.firstCol + 1;
+        return clampedLastCol - this.firstCol + 1;
       }
       return 0;
     }
@@ -74,18 +74,18 @@ namespace CellRanges
     {
       if (this.leftFirst)
       {
-        int num = x.Left.CompareTo(y.Left);
-        if (num != 0)
+        int byLeft = x.Left.CompareTo(y.Left);
+        if (byLeft != 0)
         {
-          return num;
+          return byLeft;
         }
       }
       // Reached when Left ties or leftFirst is false; the last Left comparison only matters for
       // top-then-left order.
-      int num2 = x.Top.CompareTo(y.Top);
-      if (num2 != 0)
+      int byTop = x.Top.CompareTo(y.Top);
+      if (byTop != 0)
       {
-        return num2;
+        return byTop;
       }
       return x.Left.CompareTo(y.Left);
     }
