@@ -15,7 +15,7 @@ namespace Quantization
         #region Fields
         private OctreeNode root;
 
-        private int reducibleNodes;
+        private int leafCount;
 
         private OctreeNode[] reducibleBranches;
 
@@ -24,43 +24,43 @@ namespace Quantization
         /// Mask for the colour bit tested at each level, highest bit first.
         /// </summary>
         private static readonly int[] bitCheck = new int[] { 0x80, 0x40, 0x20, 0x10, 0x08, 0x04, 0x02, 0x01 };
-        private int currCompareLevel;
+        private int lastColor;
         //rgb order is classical, blue is LSB.
         //8 bits per color, one level per bit, rgb
 
-        private OctreeNode lastBmpColor;
+        private OctreeNode lastNode;
         #endregion
         public OctreeQuantizer(int aShrinkTo)
         {
             shrinkTo = aShrinkTo;
 
-            reducibleNodes = 0;
+            leafCount = 0;
             // Nine list heads, one per level 0..8. Each non-leaf node pushes itself onto its
             // level's list when created.
             reducibleBranches = new OctreeNode[9];
             root = new OctreeNode(0, shrinkTo, this);
 
-            currCompareLevel = 0;
-            lastBmpColor = null;
+            lastColor = 0;
+            lastNode = null;
         }
 
         public void AddColor(int aColor)
         {
-            // currCompareLevel holds the previous colour. While the same colour repeats and its
-            // leaf is still cached, the pixel goes straight to that leaf without walking the tree.
-            if (currCompareLevel == aColor)
+            // While the same colour repeats and its leaf is still cached, the pixel goes straight
+            // to that leaf without walking the tree.
+            if (lastColor == aColor)
             {
-                if (lastBmpColor != null)
-                    lastBmpColor.AddPixel(aColor);
+                if (lastNode != null)
+                    lastNode.AddPixel(aColor);
                 else
                 {
-                    currCompareLevel = aColor;
+                    lastColor = aColor;
                     root.InsertColor(aColor, shrinkTo, 0, this);
                 }
             }
             else
             {
-                currCompareLevel = aColor;
+                lastColor = aColor;
                 root.InsertColor(aColor, shrinkTo, 0, this);
             }
         }
@@ -75,19 +75,19 @@ namespace Quantization
             reducibleBranches[lastLevel] = shrinkc.GetNextNode();
             // Merge returns the child count minus one, because the node becomes a single leaf in
             // their place. Three children lower the count by two.
-            reducibleNodes -= shrinkc.Merge();
+            leafCount -= shrinkc.Merge();
             // The cached leaf may have been merged away, so the next AddColor walks the tree.
-            lastBmpColor = null;
+            lastNode = null;
         }
 
         public int GetLeafCount()
         {
-            return reducibleNodes;
+            return leafCount;
         }
 
         public void SetLeafCount(int value)
         {
-            reducibleNodes = value;
+            leafCount = value;
         }
 
         protected OctreeNode[] GetLevelHeads()
@@ -95,9 +95,9 @@ namespace Quantization
             return reducibleBranches;
         }
 
-        protected void SetLastNode(OctreeNode aBmpColor)
+        protected void SetLastNode(OctreeNode aNode)
         {
-            lastBmpColor = aBmpColor;
+            lastNode = aNode;
         }
 
         public List<Color> GetPalette(int maxCount)
@@ -130,7 +130,7 @@ namespace Quantization
 
             private ulong redSum, greenSum, blueSum;
             //
-            private OctreeNode[] childbmgs;
+            private OctreeNode[] children;
 
             private OctreeNode nextReducibleTree;
             #endregion
@@ -147,14 +147,14 @@ namespace Quantization
                     // removes.
                     owner.SetLeafCount(owner.GetLeafCount() + 1);
                     nextReducibleTree = null;
-                    childbmgs = null;
+                    children = null;
                 }
                 else
                 {
                     // Pushes this node to the front of its level's reducible list.
                     nextReducibleTree = owner.GetLevelHeads()[aLevel];
                     owner.GetLevelHeads()[aLevel] = this;
-                    childbmgs = new OctreeNode[8];
+                    children = new OctreeNode[8];
                 }
             }
 
@@ -171,11 +171,11 @@ namespace Quantization
                     // Child slot from one bit of each channel. At level 0, 0xFF0000 gives 4,
                     // 0x00FF00 gives 2 and 0x0000FF gives 1.
                     int i = ((aColor >> 16 & 0xff & bitCheck[compareLevel]) >> bitPos << 2 | (aColor >> 8 & 0xff & bitCheck[compareLevel]) >> bitPos << 1 | (aColor & 0xff & bitCheck[compareLevel]) >> bitPos);
-                    OctreeNode node = childbmgs[i];
+                    OctreeNode node = children[i];
                     if (node == null)
                     {
                         node = new OctreeNode(compareLevel + 1, maxLevel, owner);
-                        childbmgs[i] = node;
+                        children[i] = node;
                     }
 
                     node.InsertColor(aColor, maxLevel, compareLevel + 1, owner);
@@ -196,15 +196,15 @@ namespace Quantization
                 int removed = 0;
                 for (int i = 0; i < 8; i++)
                 {
-                    if (childbmgs[i] != null)
+                    if (children[i] != null)
                     {
-                        redSum += childbmgs[i].redSum;
-                        greenSum += childbmgs[i].greenSum;
-                        blueSum += childbmgs[i].blueSum;
-                        pixelCount += childbmgs[i].pixelCount;
+                        redSum += children[i].redSum;
+                        greenSum += children[i].greenSum;
+                        blueSum += children[i].blueSum;
+                        pixelCount += children[i].pixelCount;
 
                         removed++;
-                        childbmgs[i] = null;
+                        children[i] = null;
                     }
                 } 
                 isLeaf = true;
@@ -225,8 +225,8 @@ namespace Quantization
                 {
                     for (int x = 0; x < 8; x++)
                     {
-                        if (childbmgs[x] != null)
-                            childbmgs[x].CollectPalette(pal, ref i);
+                        if (children[x] != null)
+                            children[x].CollectPalette(pal, ref i);
                     }
                 }
             }
@@ -239,7 +239,7 @@ namespace Quantization
                 {
                     int bitPos = 7 - compareLevel;
                     int i = ((aColor >> 16 & 0xff & bitCheck[compareLevel]) >> bitPos << 2 | (aColor >> 8 & 0xff & bitCheck[compareLevel]) >> bitPos << 1 | (aColor & 0xff & bitCheck[compareLevel]) >> bitPos);
-                    OctreeNode node = childbmgs[i];
+                    OctreeNode node = children[i];
                     if (node != null)
                     {
                         ret = node.FindPaletteIndex(aColor, compareLevel +1);
