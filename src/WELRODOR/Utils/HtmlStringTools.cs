@@ -202,7 +202,7 @@ namespace WELRODOR.Utils
                         // the matching item marker. Any closing list tag clears the type, so an
                         // <li> after it stays unchanged until another ol or ul opens. Those
                         // leftovers and all "</li" snippets (slot 5, default) are left in place;
-                        // line 457 and RemoveAllTagElements deal with them later.
+                        // StripHTML's <li> replacement and RemoveAllTagElements deal with them later.
                         switch (firstsnippet)
                         {
                             case 0:
@@ -323,7 +323,7 @@ namespace WELRODOR.Utils
                                 if (!inlist)
                                 {
                                     // snippets and tags share indexes 0-2 (begin, end, item).
-                                    // tags[3] is the closing item tag used at lines 296 and 317.
+                                    // tags[3] is the closing item tag used in cases 1 and 2.
                                     result = ReplaceTextAt(result, p, snippets[firstsnippet], tags[firstsnippet]);
                                     inlist = true;
                                     firstitemdone = true;
@@ -539,8 +539,8 @@ namespace WELRODOR.Utils
                     result = ReplaceTrDivTagElements(result);
                     result = ReplaceBrTagElements(result);
                     result = ReplacePTagElements(result);
-                    // Entities are still encoded at this point. They are decoded only in the text
-                    // step at line 477.
+                    // Entities are still encoded at this point. They are decoded only by
+                    // HtmlDecode in the text step.
                     result = RemoveAllTagElements(result);
                 }
 
@@ -548,7 +548,7 @@ namespace WELRODOR.Utils
                 if (stripText)
                 {
                     // When tags were not stripped, br and p still have to become line breaks here.
-                    // When they were, this has already happened at lines 459-460.
+                    // When they were, this has already happened in the tag step.
                     if (!stripTags)
                     {
                         result = ReplaceBrTagElements(result);
@@ -752,8 +752,8 @@ namespace WELRODOR.Utils
                 return string.Empty;
             }
 
-            // Table rows and divs become paragraph breaks of two CRs, and cells become tabs at
-            // line 634.
+            // Table rows and divs become paragraph breaks of two CRs, and cells become tabs in
+            // ReplaceTdTagElements.
             string result = Regex.Replace(input, "<( )*tr([^>])*>", "\r\r", RegexOptions.IgnoreCase);
             result = Regex.Replace(result, "<( )*div([^>])*>", "\r\r", RegexOptions.IgnoreCase);
             return result;
